@@ -46,6 +46,11 @@ namespace System.Windows {
 
         public event RoutedEventHandler Loaded;
 
+        /// <summary>
+        /// The element that holds this one in its view
+        /// </summary>
+        public FrameworkElement Parent { get; internal set; }
+
         public object FindName(string name) {
             return this.Names.GetValueOrDefault(name);
         }
@@ -140,7 +145,8 @@ namespace System.Windows {
             foreach (XElement child in element.Elements()) {
                 string space = child.Name.Namespace == Telerik ? "Telerik.Windows.Controls." : "System.Windows.Controls.";
                 FrameworkElement shown = (FrameworkElement)Activator.CreateInstance(typeof(Application).Assembly.GetType(space + child.Name.LocalName, true));
-                ((FrameworkElement)target).Shown.Add(shown);
+                shown.Parent = (FrameworkElement)target;
+                shown.Parent.Shown.Add(shown);
                 Build(shown, child, component);
             }
         }

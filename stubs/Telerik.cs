@@ -18,6 +18,8 @@ namespace Telerik.Windows.Controls {
 
     public class RadDocking : FrameworkElement, INotifyLayoutChange {
 
+        private bool isLayoutChanging;
+
         public event EventHandler<Docking.StateChangeEventArgs> Close;
 
         public event EventHandler LayoutChangeStarted;
@@ -26,7 +28,28 @@ namespace Telerik.Windows.Controls {
 
         bool INotifyLayoutChange.IsLayoutChanging {
             get {
-                return false;
+                return this.isLayoutChanging;
+            }
+        }
+
+        /// <summary>
+        /// Closes the pane, as its close button does: while the layout changes, the pane leaves its group,
+        /// the panes left in that group are loaded again, and Close is raised
+        /// </summary>
+        public void ClosePane(RadPane pane) {
+            RadPaneGroup group = this.Descendants().OfType<RadPaneGroup>().First(candidate => candidate.Items.Contains(pane));
+            this.isLayoutChanging = true;
+            this.LayoutChangeStarted?.Invoke(this, EventArgs.Empty);
+            try {
+                group.Items.Remove(pane);
+                foreach (RadPane left in group.Items) {
+                    left.RaiseLoaded();
+                }
+                this.Close?.Invoke(this, new Docking.StateChangeEventArgs());
+            }
+            finally {
+                this.isLayoutChanging = false;
+                this.LayoutChangeEnded?.Invoke(this, EventArgs.Empty);
             }
         }
     }
@@ -58,9 +81,32 @@ namespace Telerik.Windows.Controls {
         }
     }
 
+    /// <summary>
+    /// Stands for the HTML frame that the browser shows over the plug-in; placing the frame writes a line to standard output
+    /// </summary>
     public class RadHtmlPlaceholder : FrameworkElement {
 
+        public RadHtmlPlaceholder() {
+            this.Loaded += this.OnFirstLoaded;
+        }
+
         public Uri SourceUrl { get; set; }
+
+        private void OnFirstLoaded(object sender, RoutedEventArgs e) {
+            this.Loaded -= this.OnFirstLoaded;
+            FrameworkElement parent = this.Parent;
+            while (parent != null && !(parent is INotifyLayoutChange)) {
+                parent = parent.Parent;
+            }
+            if (parent != null) {
+                ((INotifyLayoutChange)parent).LayoutChangeEnded += delegate { this.PlaceFrame(); };
+            }
+            this.PlaceFrame();
+        }
+
+        private void PlaceFrame() {
+            Console.WriteLine("HTML frame placed: " + this.SourceUrl);
+        }
     }
 }
 

@@ -33,5 +33,24 @@ namespace SilverlightApplication1.Tests {
             this.app.Invoke(() => throw new InvalidOperationException("a \"quoted\" fault"));
             Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight Application a 'quoted' fault", console.ToString());
         }
+
+        [Theory]
+        [InlineData("Bing", 1)]
+        [InlineData("Other pane", 2)]
+        public void ClosingAPaneEndsTheBingControlsLayoutChange(string header, int ended) {
+            RadPane closed = this.page.documentGroup.Items.Cast<RadPane>().Single(pane => header.Equals(pane.Header));
+            HtmlPlaceholderControl bing = (HtmlPlaceholderControl)this.page.documentGroup.Items.Cast<RadPane>().First().Content;
+            int calls = 0;
+            int removedCalls = 0;
+            EventHandler removed = delegate { removedCalls++; };
+            bing.LayoutChangeEnded += delegate { calls++; };
+            bing.LayoutChangeEnded += removed;
+            bing.LayoutChangeEnded -= removed;
+            this.page.radDocking1.ClosePane(closed);
+            Assert.DoesNotContain(closed, this.page.documentGroup.Items);
+            Assert.Equal(ended, calls);
+            Assert.Equal(0, removedCalls);
+            Assert.False(((INotifyLayoutChange)this.page.radDocking1).IsLayoutChanging);
+        }
     }
 }
