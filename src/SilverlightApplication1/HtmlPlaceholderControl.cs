@@ -42,8 +42,7 @@ namespace SilverlightApplication1 {
                 System.EventHandler eventHandler2;
                 do {
                     eventHandler2 = eventHandler;
-                    System.EventHandler eventHandler3 = ((System.EventHandler)(System.Delegate.Combine(eventHandler2, value)));
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeStarted, eventHandler3, eventHandler2);
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeStarted, (System.EventHandler)System.Delegate.Combine(eventHandler2, value), eventHandler2);
                 } 
                 while ((eventHandler != eventHandler2));
             }
@@ -52,8 +51,7 @@ namespace SilverlightApplication1 {
                 System.EventHandler eventHandler2;
                 do {
                     eventHandler2 = eventHandler;
-                    System.EventHandler eventHandler3 = ((System.EventHandler)(System.Delegate.Remove(eventHandler2, value)));
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeStarted, eventHandler3, eventHandler2);
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeStarted, (System.EventHandler)System.Delegate.Remove(eventHandler2, value), eventHandler2);
                 } 
                 while ((eventHandler != eventHandler2));
             }
@@ -68,8 +66,7 @@ namespace SilverlightApplication1 {
                 System.EventHandler eventHandler2;
                 do {
                     eventHandler2 = eventHandler;
-                    System.EventHandler eventHandler3 = ((System.EventHandler)(System.Delegate.Combine(eventHandler2, value)));
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeEnded, eventHandler3, eventHandler2);
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeEnded, (System.EventHandler)System.Delegate.Combine(eventHandler2, value), eventHandler2);
                 }
                 while ((eventHandler != eventHandler2));
             }
@@ -78,8 +75,7 @@ namespace SilverlightApplication1 {
                 System.EventHandler eventHandler2;
                 do {
                     eventHandler2 = eventHandler;
-                    System.EventHandler eventHandler3 = ((System.EventHandler)(System.Delegate.Remove(eventHandler2, value)));
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeEnded, eventHandler3, eventHandler2);
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeEnded, (System.EventHandler)System.Delegate.Remove(eventHandler2, value), eventHandler2);
                 }
                 while ((eventHandler != eventHandler2));
             }
