@@ -39,21 +39,21 @@ namespace SilverlightApplication1 {
         public event System.EventHandler LayoutChangeStarted {
             add {
                 System.EventHandler eventHandler = this.layoutChangeStarted;
-                System.EventHandler eventHandler2;
+                System.EventHandler previous;
                 do {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeStarted, (System.EventHandler)System.Delegate.Combine(eventHandler2, value), eventHandler2);
+                    previous = eventHandler;
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeStarted, (System.EventHandler)System.Delegate.Combine(previous, value), previous);
                 } 
-                while ((eventHandler != eventHandler2));
+                while (eventHandler != previous);
             }
             remove {
                 System.EventHandler eventHandler = this.layoutChangeStarted;
-                System.EventHandler eventHandler2;
+                System.EventHandler previous;
                 do {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeStarted, (System.EventHandler)System.Delegate.Remove(eventHandler2, value), eventHandler2);
+                    previous = eventHandler;
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeStarted, (System.EventHandler)System.Delegate.Remove(previous, value), previous);
                 } 
-                while ((eventHandler != eventHandler2));
+                while (eventHandler != previous);
             }
         }
         
@@ -63,21 +63,21 @@ namespace SilverlightApplication1 {
         public event System.EventHandler LayoutChangeEnded {
             add {
                 System.EventHandler eventHandler = this.layoutChangeEnded;
-                System.EventHandler eventHandler2;
+                System.EventHandler previous;
                 do {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeEnded, (System.EventHandler)System.Delegate.Combine(eventHandler2, value), eventHandler2);
+                    previous = eventHandler;
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeEnded, (System.EventHandler)System.Delegate.Combine(previous, value), previous);
                 }
-                while ((eventHandler != eventHandler2));
+                while (eventHandler != previous);
             }
             remove {
                 System.EventHandler eventHandler = this.layoutChangeEnded;
-                System.EventHandler eventHandler2;
+                System.EventHandler previous;
                 do {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeEnded, (System.EventHandler)System.Delegate.Remove(eventHandler2, value), eventHandler2);
+                    previous = eventHandler;
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.layoutChangeEnded, (System.EventHandler)System.Delegate.Remove(previous, value), previous);
                 }
-                while ((eventHandler != eventHandler2));
+                while (eventHandler != previous);
             }
         }
         
