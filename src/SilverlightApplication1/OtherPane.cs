@@ -14,7 +14,7 @@ namespace SilverlightApplication1 {
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute]
         public void InitializeComponent() {
-        if (_contentLoaded) {
+            if (_contentLoaded) {
                 return;
             }
             _contentLoaded = true;
