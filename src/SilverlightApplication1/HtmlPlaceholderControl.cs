@@ -25,7 +25,7 @@ namespace SilverlightApplication1 {
         }
         
         /// <summary>
-        /// Raises the event
+        /// Raises LayoutChangeEnded
         /// </summary>
         public void RaiseLayoutChange() {
             if ((this.layoutChangeEnded != null)) {
